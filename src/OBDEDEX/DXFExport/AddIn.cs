@@ -70,9 +70,21 @@ namespace OBDEDEX.DXFExport
 	{
 		((Command)sender).IsEnabled = true;
 	}
+	public void Register_Executing(object sender, EventArgs e)
+	{
+		string key = Microsoft.VisualBasic.Interaction.InputBox("Registration key:", "Register");
+		if (key.Length > 0)
+		{
+			System.Windows.Forms.MessageBox.Show(Licensing.LicenceServer.Register(key) ? "The key was accepted." : "The key was refused.", "Register");
+		}
+	}
 	public void About_Updating(object sender, EventArgs e)
 	{
 		((Command)sender).IsEnabled = true;
+	}
+	public void About_Executing(object sender, EventArgs e)
+	{
+		System.Windows.Forms.MessageBox.Show("DXF Export for SpaceClaim " + Assembly.GetExecutingAssembly().GetName().Version, "About");
 	}
 	private void InitializeExport()
 	{
