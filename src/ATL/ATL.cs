@@ -29,8 +29,8 @@ internal struct SharedString
 	{
 		// The target is overwritten without releasing its old value. The count sits 16 bytes
 		// before the stored address.
-		int num = *(int*)source;
-		*(int*)target = num;
-		Module1.OdInterlockedIncrement(num - 16);
+		int address = *(int*)source;
+		*(int*)target = address;
+		Module1.OdInterlockedIncrement(address - 16);
 	}
 }
