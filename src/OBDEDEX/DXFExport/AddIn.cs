@@ -23,14 +23,12 @@ namespace OBDEDEX.DXFExport
 	}
 	public virtual string GetCustomUI()
 	{
-		string result;
 		// GetManifestResourceStream returns null when "Ribbon.xml" is not embedded under that
 		// exact name, so StreamReader throws instead of returning empty markup.
 		using (StreamReader sr = new StreamReader(Assembly.GetExecutingAssembly().GetManifestResourceStream("Ribbon.xml")))
 		{
-			result = sr.ReadToEnd();
+			return sr.ReadToEnd();
 		}
-		return result;
 	}
 	/// <summary>
 	/// Each helper registers one ribbon command with its handlers. A command left out here has no
